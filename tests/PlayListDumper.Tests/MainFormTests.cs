@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -40,6 +41,22 @@ namespace PlayListDumper.Tests
 			return form;
 		}
 
+		// Once a modal window is open, hands it to look and then accepts it.
+		private static void AcceptModal(Action<Form> look)
+		{
+			Timer timer = new Timer();
+			timer.Tick += delegate
+			{
+				Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+				if (modal == null)
+					return;
+				timer.Stop();
+				look(modal);
+				((Button)modal.AcceptButton).PerformClick();
+			};
+			timer.Start();
+		}
+
 		[Fact]
 		public void StartShowsTheWindowWithDumpDisabled()
 		{
@@ -47,6 +64,38 @@ namespace PlayListDumper.Tests
 			Assert.Equal("Playlist Dumper for iTunes", form.Text);
 			Assert.Equal("", form.Controls["txtDumpToFolder"].Text);
 			Assert.False(form.Controls["btnDump"].Enabled);
+		}
+
+		[Fact]
+		public void DumpWritesOneM3uAPlaylistAndCloses()
+		{
+			String dumpFolder = Path.Combine(temp, "dump");
+			String inside = Path.Combine(dumpFolder, "music", "a.mp3");
+			String outside = Path.Combine(temp, "b.mp3");
+			Directory.CreateDirectory(Path.GetDirectoryName(inside));
+			File.WriteAllText(inside, "");
+			File.WriteAllText(outside, "");
+			String library = Path.Combine(temp, "library.txt");
+			File.WriteAllLines(library, new[] { "[Rock/Pop]", inside, "http://radio.test/live", outside, "", "[Gone]", Path.Combine(temp, "gone.mp3") });
+			Environment.SetEnvironmentVariable("ITUNES_LIBRARY", library);
+			String message = null;
+			String label = null;
+			int progress = 0;
+			// Mono's message box keeps its text in this field.
+			AcceptModal(delegate (Form modal)
+			{
+				message = (String)modal.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(modal);
+				label = form.Controls["lblProcessing"].Text;
+				progress = ((ProgressBar)form.Controls["progBar"]).Value;
+			});
+			((Button)ShowForm(dumpFolder).Controls["btnDump"]).PerformClick();
+
+			Assert.Equal("Created 2 playlists in " + dumpFolder, message);
+			Assert.Equal("Done.", label);
+			Assert.Equal(4, progress);
+			Assert.Equal(new[] { Path.Combine("music", "a.mp3"), outside }, File.ReadAllLines(Path.Combine(dumpFolder, "Rock_Pop.m3u")));
+			Assert.Empty(File.ReadAllLines(Path.Combine(dumpFolder, "Gone.m3u")));
+			Assert.True(form.IsDisposed);
 		}
 	}
 }
