@@ -67,6 +67,39 @@ namespace PlayListDumper.Tests
 		}
 
 		[Fact]
+		public void ChooseFolderEnablesDumpOnlyForAnExistingFolder()
+		{
+			Control box = ShowForm("").Controls["txtDumpToFolder"];
+			Control dump = form.Controls["btnDump"];
+			box.Text = temp;
+			Assert.True(dump.Enabled);
+			box.Text = Path.Combine(temp, "missing");
+			Assert.False(dump.Enabled);
+			box.Text = "";
+			Assert.False(dump.Enabled);
+
+			// The dialog opens at the typed folder; the box is emptied while it is open, so
+			// the folder in the box afterwards is the one the dialog returned.
+			box.Text = temp;
+			AcceptModal(delegate { box.Text = ""; });
+			((Button)form.Controls["btnSelectFollder"]).PerformClick();
+			Assert.Equal(temp, box.Text);
+			Assert.True(dump.Enabled);
+		}
+
+		[Fact]
+		public void RememberFolderLoadsAndSavesTheConfig()
+		{
+			String other = Directory.CreateDirectory(Path.Combine(temp, "other")).FullName;
+			Control box = ShowForm(temp).Controls["txtDumpToFolder"];
+			Assert.Equal(temp, box.Text);
+			box.Text = other;
+			form.Close();
+			Configuration config = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
+			Assert.Equal(other, config.AppSettings.Settings["dumpfolder"].Value);
+		}
+
+		[Fact]
 		public void DumpWritesOneM3uAPlaylistAndCloses()
 		{
 			String dumpFolder = Path.Combine(temp, "dump");
