@@ -15,6 +15,13 @@ namespace PlayListDumper.Tests
 		private readonly String temp = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 		private MainForm form;
 
+		// The xunit runner starts a Task.Delay as it exits; Mono aborts when its timer thread is first
+		// started during that exit, so it is started here.
+		static MainFormTests()
+		{
+			System.Threading.Tasks.Task.Delay(1).Wait();
+		}
+
 		public MainFormTests()
 		{
 			Directory.CreateDirectory(temp);
