@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using IIS = iTunesLib;
 using System.IO;
@@ -67,10 +68,15 @@ namespace PlayListDumper
 			progBar.Maximum = trackCount;
 			progBar.Visible = true;
 
+			// Playlist names need not be unique, so a name already written in this dump gets a number.
+			HashSet<String> fileNames = new HashSet<String>(StringComparer.OrdinalIgnoreCase);
 			foreach (IIS.IITPlaylist playlist in iitSrc.Playlists)
 			{
 				lblProcessing.Text = "Processing playlist '" + playlist.Name + "'...";
-				StreamWriter str = File.CreateText(Path.Combine(destFolder, fixUpName(playlist.Name)) + ".m3u");
+				String fileName = fixUpName(playlist.Name);
+				for (int n = 2; !fileNames.Add(fileName); n++)
+					fileName = fixUpName(playlist.Name) + " (" + n + ")";
+				StreamWriter str = File.CreateText(Path.Combine(destFolder, fileName) + ".m3u");
 				foreach (IIS.IITTrack track in playlist.Tracks)
 				{
 					// Only file tracks are cast to IITFileOrCDTrack, and a null Location writes no
@@ -80,7 +86,7 @@ namespace PlayListDumper
 						String path = ((IIS.IITFileOrCDTrack)track).Location;
 						if (path != null)
 						{
-							if (path.StartsWith(destFolder))
+							if (path.StartsWith(destFolder, StringComparison.OrdinalIgnoreCase))
 								str.WriteLine(path.Substring(destFolder.Length));
 							else
 								str.WriteLine(path);
