@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using IIS = iTunesLib;
 using System.IO;
 
 namespace PlayListDumper
@@ -56,12 +55,12 @@ namespace PlayListDumper
 			lblProcessing.Visible = true;
 
 			iTunesLib.iTunesApp app = new iTunesLib.iTunesAppClass();
-			IIS.IITSource iitSrc = app.LibrarySource;
+			iTunesLib.IITSource iitSrc = app.LibrarySource;
 
 			// Tracks are counted first so the bar's maximum equals the one increment made per
 			// track below.
 			int trackCount = 0;
-			foreach (IIS.IITPlaylist playlist in iitSrc.Playlists)
+			foreach (iTunesLib.IITPlaylist playlist in iitSrc.Playlists)
 				trackCount += playlist.Tracks.Count;
 
 			progBar.Minimum = 0;
@@ -70,20 +69,20 @@ namespace PlayListDumper
 
 			// Playlist names need not be unique, so a name already written in this dump gets a number.
 			HashSet<String> fileNames = new HashSet<String>(StringComparer.OrdinalIgnoreCase);
-			foreach (IIS.IITPlaylist playlist in iitSrc.Playlists)
+			foreach (iTunesLib.IITPlaylist playlist in iitSrc.Playlists)
 			{
 				lblProcessing.Text = "Processing playlist '" + playlist.Name + "'...";
 				String fileName = fixUpName(playlist.Name);
 				for (int n = 2; !fileNames.Add(fileName); n++)
 					fileName = fixUpName(playlist.Name) + " (" + n + ")";
 				StreamWriter str = File.CreateText(Path.Combine(destFolder, fileName) + ".m3u");
-				foreach (IIS.IITTrack track in playlist.Tracks)
+				foreach (iTunesLib.IITTrack track in playlist.Tracks)
 				{
 					// Only file tracks are cast to IITFileOrCDTrack, and a null Location writes no
 					// line.
-					if (track.Kind == IIS.ITTrackKind.ITTrackKindFile)
+					if (track.Kind == iTunesLib.ITTrackKind.ITTrackKindFile)
 					{
-						String path = ((IIS.IITFileOrCDTrack)track).Location;
+						String path = ((iTunesLib.IITFileOrCDTrack)track).Location;
 						if (path != null)
 						{
 							if (path.StartsWith(destFolder, StringComparison.OrdinalIgnoreCase))
