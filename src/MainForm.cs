@@ -75,7 +75,7 @@ namespace PlayListDumper
 				String fileName = fixUpName(playlist.Name);
 				for (int n = 2; !fileNames.Add(fileName); n++)
 					fileName = fixUpName(playlist.Name) + " (" + n + ")";
-				StreamWriter str = File.CreateText(Path.Combine(destFolder, fileName) + ".m3u");
+				StreamWriter writer = File.CreateText(Path.Combine(destFolder, fileName) + ".m3u");
 				foreach (iTunesLib.IITTrack track in playlist.Tracks)
 				{
 					// Only file tracks are cast to IITFileOrCDTrack, and a null Location writes no
@@ -86,15 +86,15 @@ namespace PlayListDumper
 						if (path != null)
 						{
 							if (path.StartsWith(destFolder, StringComparison.OrdinalIgnoreCase))
-								str.WriteLine(path.Substring(destFolder.Length));
+								writer.WriteLine(path.Substring(destFolder.Length));
 							else
-								str.WriteLine(path);
+								writer.WriteLine(path);
 						}
 					}
 					// Counted for every track, written or not, to match trackCount.
 					progBar.Increment(1);
 				}
-				str.Close();
+				writer.Close();
 			}
 
 			lblProcessing.Text = "Done.";
